@@ -35,13 +35,13 @@ namespace QQ0001
 			{
 				using (BinaryReader br = new BinaryReader(File.OpenRead(Dpath + @"\els1env2.bin")))
 				{
-					br.Read(buffs,0,512);
-					br.Read(sPath,0,512);
+					br.Read(buffs,0,buffs.Length);
+					br.Read(sPath,0,sPath.Length);
 				}
 
 				if (sPath[0] == 0)
 				{
-					Array.Clear(sPath,0,512);
+					Array.Clear(sPath,0,sPath.Length);
 					byte[] b = Encoding.GetEncoding("shift_jis").GetBytes(Lpath);
 					for (int i =0; i< b.Length; i++)
 					{
@@ -52,7 +52,7 @@ namespace QQ0001
 
 
 			}else{			//パスを書き込んで　envWrite
-				Array.Clear(sPath,0,512);
+				Array.Clear(sPath,0,sPath.Length);
 				byte[] b = Encoding.GetEncoding("shift_jis").GetBytes(Lpath);
 				for (int i =0; i< b.Length; i++)
 				{
