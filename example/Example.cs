@@ -11,7 +11,7 @@ class Example
 		//引数があればパスを保存
 		if (args.Length > 0)
 		{
-			Array.Clear(zFunc.sPath,0,512);
+			Array.Clear(zFunc.sPath,0,zFunc.sPath.Length);
 			sjis.GetBytes(args[0]).CopyTo(zFunc.sPath,0);
 			zFunc.envWrite();
 		}
